@@ -1,0 +1,28 @@
+namespace jsParser
+{
+    /// <summary>
+    /// Character names used by the helpers; several characters appear under two names.
+    /// </summary>
+    class Constants
+    {
+        internal const char chr_space = ' ';
+        internal const char chr_tab = '\t';
+        internal const char chr_starttag = '<';
+        internal const char chr_openparenth = '(';
+        internal const char chr_closeparenth = ')';
+        internal const char chr_endtag = '>';
+        internal const char chr_frwslash = '/';
+        internal const char chr_cr = '\r';
+        internal const char chr_lf = '\n';
+        internal const char chr_dblquote = '"';
+        internal const char chr_openparth = '(';
+        internal const char chr_closeparth = ')';
+        internal const char chr_asteriks = '*';
+        internal const char chr_comma = ',';
+        internal const char chr_opensqrbrac = '[';
+        internal const char chr_openbrace = '{';
+        internal const char chr_bar = '|';
+        internal const char chr_closbrace = '}';
+        internal const char chr_tilde = '~';
+    }
+}
