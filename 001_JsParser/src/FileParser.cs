@@ -13,8 +13,8 @@ namespace jsParser
         public event AnnotationParseFailedHandler AnnotationParseFailed;
 
         /// <summary>
-        /// Rebuilds the text line by line so every line ends in Environment.NewLine; the parser
-        /// relies on "\r" to find line ends, which holds on Windows.
+        /// Rebuilds the text line by line so every line ends in "\r\n"; the parser relies on "\r"
+        /// to find line ends.
         /// </summary>
         string getSource(string File)
         {
@@ -22,7 +22,7 @@ namespace jsParser
             string s;
             using (StreamReader r = new StreamReader(File))
                 while ((s = r.ReadLine()) != null)
-                    Src += s + Environment.NewLine;
+                    Src += s + "\r\n";
             return Src;
         }
 

@@ -223,11 +223,7 @@ namespace jsParser
                     sFirstTag = src.Substring(pos, startCommentFrom - pos);
                 }
                 ilength = sFirstTag.Length;
-                pos = ph.findPos(ph, sFirstTag, ' ', 0, ilength);
-                if (pos == ilength)
-                {
-                    pos = 1;
-                }
+                pos = 1;
                 pos = ph.findLastIndexOfBoth(ph, sFirstTag, ' ', '\t', pos, ilength);
                 int ie = Math.Min(ph.findPos(ph, sFirstTag, ' ', pos, ilength), ph.findPos(ph, sFirstTag, '>', pos, ilength));
                 string s = sFirstTag.Substring(pos, ie - pos);
@@ -250,14 +246,14 @@ namespace jsParser
         internal Func<ParserHelper, string, int, int, int> findEndBlockOfComments = (ParserHelper ph, string src, int itotal, int pos)=>
         {
             // Follows consecutive lines whose first non-blank characters are "//", and returns the
-            // index just past the last one's "\r\n".
+            // index just past the last one's "\r\n", or the end of the text.
             int next = ph.findLastIndexOfBoth(ph, src, ' ', '\t', ph.findPos(ph, src, '\r', pos, itotal) + 2, itotal);
-            while (ph.isStartOfLineComments(ph, src, next))
+            while (next + 1 < itotal && ph.isStartOfLineComments(ph, src, next))
             {
                 pos = next;
                next = ph.findLastIndexOfBoth(ph, src, ' ', '\t', ph.findPos(ph, src, '\r', pos, itotal) + 2, itotal);
             }
-            return pos + (ph.findPos(ph, src, '\r', pos, itotal) + 2 - pos);
+            return Math.Min(pos + (ph.findPos(ph, src, '\r', pos, itotal) + 2 - pos), itotal);
         };
     }
 }

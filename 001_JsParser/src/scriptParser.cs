@@ -179,11 +179,11 @@ namespace jsParser
                         this.onAnnotate(new AnnotateEventArgs(_ph.stripCommentChars(_ph, sComment, 0, iBlockEnds - iPos), SourceName, _ph.getAnnotatedFunction(_ph, Src, iPos, iLength)));
                     }
                 }
-                // Documentation blocks are always cut from the output; plain line comments only
-                // when skipAllComment is set.
+                // Documentation blocks are always cut whole from the output; plain line comments
+                // only when skipAllComment is set, which has already cut their first "/".
                 if (isannotationblock || skipAllComment)
                 {
-                    for (int i = iPos; i < iBlockEnds; i++)
+                    for (int i = skipAllComment ? iPos : iPos - 1; i < iBlockEnds; i++)
                     {
                         skip.Add(i);
                     }
