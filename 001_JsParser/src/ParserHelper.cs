@@ -102,6 +102,10 @@ namespace jsParser
             }
             return pos;
         };
+        /// <summary>
+        /// True when an odd run of "\" stands just before pos, so the character at pos is escaped.
+        /// </summary>
+        internal Func<ParserHelper, string, int, bool> isEscaped = (ParserHelper ph, string src, int pos) => (pos - ph.findFirstPrevIndexOf(ph, src, '\\', pos - 1)) % 2 == 0;
         internal Func<ParserHelper, string, char, int, int> findPrevPos = (ParserHelper ph, string src, char chr, int pos) =>
         {
             if (pos == 0) { return pos; }

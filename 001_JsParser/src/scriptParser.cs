@@ -212,8 +212,8 @@ namespace jsParser
             {
 
                 // A single quote toggles only outside a double-quoted string, so an apostrophe
-                // inside "..." is ignored.
-                if (!startDubbelQuote && (cs.Equals("'") || cs.Equals("\"")))
+                // inside "..." is ignored, and only when no "\" escapes it.
+                if (!startDubbelQuote && !_ph.isEscaped(_ph, Src, iPos) && (cs.Equals("'") || cs.Equals("\"")))
                 {
                     //if in a dubble quote block and 
                     startQuoute = !startQuoute;
@@ -221,7 +221,7 @@ namespace jsParser
             }
             else if (cs.Equals("\"") && !_iscomment.Invoke(isLineComment, isBlockComment))
             {
-                if (!startQuoute && (cs.Equals("'") || cs.Equals("\"")))
+                if (!startQuoute && !_ph.isEscaped(_ph, Src, iPos) && (cs.Equals("'") || cs.Equals("\"")))
                 {
                     //toggle start quote block
                     startDubbelQuote = !startDubbelQuote;

@@ -58,9 +58,9 @@ namespace JsParser.Tests
         [Fact]
         public void getSourceText_StrippedKeepsCommentMarksInsideStrings()
         {
-            iJsParser parser = parserFor("var u = \"http://x\"; /* note */\r\nvar v = 'a'; // note\r\n");
+            iJsParser parser = parserFor("var u = \"http://x\"; /* note */\r\nvar v = 'a'; // note\r\nvar w = 'it\\'s // x', q = \"\\\" // y\"; // note\r\n");
 
-            Assert.Equal("var u = \"http://x\"; \r\nvar v = 'a'; ", parser.getSourceText(_path, true));
+            Assert.Equal("var u = \"http://x\"; \r\nvar v = 'a'; var w = 'it\\'s // x', q = \"\\\" // y\"; ", parser.getSourceText(_path, true));
         }
 
         [Fact]
