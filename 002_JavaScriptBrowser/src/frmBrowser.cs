@@ -12,6 +12,8 @@ namespace JavaScriptBrowser
     {
         private StateController _statecontroller;
         private Stateprovider _stateprovider = new Stateprovider();
+        // The text of the search whose results are shown, null while the browse tree is shown.
+        private string _searchText = null;
         public frmBrowser()
         {
             InitializeComponent();
@@ -38,6 +40,7 @@ namespace JavaScriptBrowser
 		private void setFilter(bool isFilter)
 		{
 			reSet(lvMembers);
+			_searchText = isFilter ? txtSearch.Text : null;
 			txtSearch.Text = "";
 			cmdClear.Enabled = isFilter;
 			cmbBrowse.Enabled = !isFilter;
@@ -126,6 +129,7 @@ namespace JavaScriptBrowser
 		{
 			frmSave f = new frmSave(_stateprovider, _statecontroller);
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 
@@ -243,7 +247,7 @@ namespace JavaScriptBrowser
                 nd.Nodes.AddRange(lfilter.Where(chldnd =>  chldnd.Annotation.Source == nd.Text).ToList().ToArray());
             }
 
-			// Must come last: it clears txtSearch, which the search above still reads.
+			// Must come last: it keeps and then clears txtSearch, which the search above still reads.
 			setFilter(true);
         }
 
@@ -285,18 +289,20 @@ namespace JavaScriptBrowser
 			frmSettings f = new frmSettings(_stateprovider, _statecontroller);
 			f.SettingChanged += new frmSettings.SettingChangedHandler(()=>
 				{
-					// Clear is enabled only while search results are shown, so only then is the
-					// search rerun.
-					if(this.cmdClear.Enabled){doSearch();}
+					// Only while search results are shown is the search rerun, with the text it was
+					// run with; the box was cleared after that search.
+					if(_searchText != null){txtSearch.Text = _searchText; doSearch();}
 				});
 				
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void tbErrors_Click(object sender, EventArgs e)
 		{
 			frmParseErrors f = new frmParseErrors(_stateprovider);
 			f.ShowDialog();
+			f.Dispose();
 		}
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JavaScriptBrowser.Forms;
 using Xunit;
@@ -21,6 +23,39 @@ namespace JavaScriptBrowser.Tests
 
                 Assert.All(find<ToolStrip>(form, "tsMenu").Items.Cast<ToolStripItem>(), item => Assert.NotNull(item.Image));
                 Assert.Equal(3, find<TreeView>(form, "tvObjects").Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void frmBrowser_AChangedSettingRerunsTheShownSearch()
+        {
+            EventHandler answer = null;
+            answer = (o, e) =>
+            {
+                var settings = Application.OpenForms.OfType<frmSettings>().SingleOrDefault();
+                if (settings == null) { return; }
+                Application.Idle -= answer;
+                find<CheckedListBox>(settings, "chkSearchChoices").SetItemChecked(3, true);
+                find<Button>(settings, "cmdOK").PerformClick();
+            };
+            try
+            {
+                using (var form = new frmBrowser())
+                {
+                    form.Show();
+                    find<TextBox>(form, "txtSearch").Text = "Array";
+                    typeof(frmBrowser).GetMethod("txtSearch_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    Application.Idle += answer;
+
+                    find<ToolStrip>(form, "tsMenu").Items["tbSettings"].PerformClick();
+
+                    // Only the return types now hold "Array".
+                    Assert.Equal(new[] { "Dates", "SelectList" }, find<TreeView>(form, "tvFilter").Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t, StringComparer.Ordinal));
+                }
+            }
+            finally
+            {
+                new SearchSettings().Reset();
             }
         }
 
