@@ -17,8 +17,8 @@ namespace JavaScriptBrowser
         public frmBrowser()
         {
             InitializeComponent();
-			// setNodes treats "[All]" as showing every key.
-			_stateprovider.Filter = "[All]";
+			// setNodes treats ALLKEY as showing every key.
+			_stateprovider.Filter = Stateprovider.ALLKEY;
 			_statecontroller = new StateController(_stateprovider);
         }
 
@@ -150,11 +150,9 @@ namespace JavaScriptBrowser
 		private void setNodes()
 		{
 			tvObjects.Nodes.Clear();
-			var q = from d in _stateprovider.Annotated
-			select d;
-			foreach(Annotated d in q)
+			foreach(Annotated d in _stateprovider.Annotated)
 			{
-				if (_stateprovider.Filter=="[All]")
+				if (_stateprovider.Filter==Stateprovider.ALLKEY)
 				{
 					tvObjects.Nodes.Add(new Model.BrowserNode(d.Key, null));
 				}
@@ -176,7 +174,7 @@ namespace JavaScriptBrowser
 			// annotation needs nothing more.
 			if ((myNode.Nodes.Count == 0) && (myNode.Annotation == null))
 			{
-				myNode.Nodes.AddRange(_statecontroller.getAllAnnotations(myNode.Key).Cast<TreeNode>().ToArray());
+				myNode.Nodes.AddRange(_statecontroller.getAllAnnotations(myNode.Key).ToArray());
 			}
 			else
 			{
@@ -184,7 +182,7 @@ namespace JavaScriptBrowser
 				{
 					reSet(lvMembers);
                     // An empty or null return type is shown as void.
-                    this.lblReturns.Text = string.IsNullOrEmpty(myNode.Annotation.ReturnParam) ? "Returns: void" : "Returns: " + myNode.Annotation.ReturnParam;
+                    this.lblReturns.Text = string.IsNullOrEmpty(myNode.Annotation.ReturnParam) ? Stateprovider.RETURNS + "void" : Stateprovider.RETURNS + myNode.Annotation.ReturnParam;
                     // Cell order must match the headers in reSet. "is Integer" is filled only for
                     // Number params, and flags show True or stay blank.
                     this.lvMembers.Items.AddRange(myNode.Annotation.Params.Select(
@@ -238,13 +236,12 @@ namespace JavaScriptBrowser
             var q = from ann in lfilter
                     group ann by ann.Annotation.Source into p
                     select new Model.BrowserNode(p.Key, null);
-            // Array covariance lets the BrowserNode array pass as TreeNode[].
-            tvFilter.Nodes.AddRange(q.ToArray() as TreeNode[]);
+            tvFilter.Nodes.AddRange(q.ToArray());
             foreach (TreeNode nd in this.tvFilter.Nodes)
             {
                 // Results are matched to their group node by Text, so a node's Text must equal the
                 // Source it was grouped by.
-                nd.Nodes.AddRange(lfilter.Where(chldnd =>  chldnd.Annotation.Source == nd.Text).ToList().ToArray());
+                nd.Nodes.AddRange(lfilter.Where(chldnd =>  chldnd.Annotation.Source == nd.Text).ToArray());
             }
 
 			// Must come last: it keeps and then clears txtSearch, which the search above still reads.
