@@ -1,7 +1,7 @@
 namespace jsParser
 {
     /// <summary>
-    /// Character names used by the helpers; several characters appear under two names.
+    /// Character names used by the helpers.
     /// </summary>
     class Constants
     {
@@ -15,8 +15,6 @@ namespace jsParser
         internal const char chr_cr = '\r';
         internal const char chr_lf = '\n';
         internal const char chr_dblquote = '"';
-        internal const char chr_openparth = '(';
-        internal const char chr_closeparth = ')';
         internal const char chr_asteriks = '*';
         internal const char chr_comma = ',';
         internal const char chr_opensqrbrac = '[';

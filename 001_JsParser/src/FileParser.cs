@@ -37,20 +37,20 @@ namespace jsParser
         
         List<Annotated> iJsParser.Discover(string Name, string FileName)
         {
-            List<Annotated> pressANNs = new List<Annotated>();
+            List<Annotated> fileAnnotated = new List<Annotated>();
                 scriptParser p = new scriptParser(true, this);
                 // The minimized text is discarded; the call runs only for the annotations it
                 // collects.
-                string x = p.Parse(getSource(FileName), Name, false); 
-                Annotated pressANN = new Annotated()
+                p.Parse(getSource(FileName), Name, false);
+                Annotated annotated = new Annotated()
                 {
                     Annotations = p.Annotations,
                     FileName = FileName,
                     Key = Path.GetFileNameWithoutExtension(FileName),
                     Type = eAnnotationSource.File
                 };
-                pressANNs.Add(pressANN);
-            return pressANNs;
+                fileAnnotated.Add(annotated);
+            return fileAnnotated;
         }
 
         /// <summary>

@@ -155,8 +155,8 @@ namespace jsParser
             {
                 lsrc.Add(i);
             }
-            // Always returns To; the range is added in ascending order.
-            return From + (To - From);
+            // The range is added in ascending order.
+            return To;
         };
         /// <summary>
         /// Remove comment Chars from the start of the line
@@ -215,7 +215,6 @@ namespace jsParser
             if (src.Substring(pos, 1).Equals("<"))
             {
                 //we have a comment block
-                startCommentFrom = pos;
                 startCommentFrom = ph.findPos(ph, src, Constants.chr_cr, pos, ilength);
                 // With no line break after the tag, the tag runs to the end of the source.
                 if (ilength + 2 < startCommentFrom || ilength == startCommentFrom)
@@ -227,8 +226,7 @@ namespace jsParser
                     sFirstTag = src.Substring(pos, startCommentFrom - pos);
                 }
                 ilength = sFirstTag.Length;
-                pos = 1;
-                pos = ph.findLastIndexOfBoth(ph, sFirstTag, ' ', '\t', pos, ilength);
+                pos = ph.findLastIndexOfBoth(ph, sFirstTag, ' ', '\t', 1, ilength);
                 int ie = Math.Min(ph.findPos(ph, sFirstTag, ' ', pos, ilength), ph.findPos(ph, sFirstTag, '>', pos, ilength));
                 string s = sFirstTag.Substring(pos, ie - pos);
                 // Only these three tag names mark a block as documentation; any other first tag

@@ -31,7 +31,7 @@ namespace jsParser
                 Action ParseAction = () =>
                 {
                     scriptParser sp = new scriptParser(true, this);
-                    var src = sp.Parse((string)((DictionaryEntry)itm).Value, (string)((DictionaryEntry)itm).Key, false);
+                    sp.Parse((string)((DictionaryEntry)itm).Value, (string)((DictionaryEntry)itm).Key, false);
                     myAnnotated.Add(new Annotated() { Annotations = sp.Annotations, Key = sp.SourceKey, Type = eAnnotationSource.Resource });
                 };
 

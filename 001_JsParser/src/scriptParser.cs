@@ -47,7 +47,7 @@ namespace jsParser
         /// <summary>
         /// True when either comment flag is set.
         /// </summary>
-        Func<bool, bool, bool> _iscomment = (blinecomment, bblockcomment) => blinecomment ? true : bblockcomment;
+        Func<bool, bool, bool> _iscomment = (blinecomment, bblockcomment) => blinecomment || bblockcomment;
 
         public scriptParser()
         {
@@ -213,15 +213,14 @@ namespace jsParser
 
                 // A single quote toggles only outside a double-quoted string, so an apostrophe
                 // inside "..." is ignored, and only when no "\" escapes it.
-                if (!startDubbelQuote && !_ph.isEscaped(_ph, Src, iPos) && (cs.Equals("'") || cs.Equals("\"")))
+                if (!startDubbelQuote && !_ph.isEscaped(_ph, Src, iPos))
                 {
-                    //if in a dubble quote block and 
                     startQuoute = !startQuoute;
                 }
             }
             else if (cs.Equals("\"") && !_iscomment.Invoke(isLineComment, isBlockComment))
             {
-                if (!startQuoute && !_ph.isEscaped(_ph, Src, iPos) && (cs.Equals("'") || cs.Equals("\"")))
+                if (!startQuoute && !_ph.isEscaped(_ph, Src, iPos))
                 {
                     //toggle start quote block
                     startDubbelQuote = !startDubbelQuote;
